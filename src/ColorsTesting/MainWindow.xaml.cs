@@ -20,12 +20,20 @@ namespace ColorTesting
             InitializeComponent();
 
             c = new Colors();
+            if (File.Exists("colors.dat"))
+                Deser();
             this.DataContext = c;
         }
 
         private void Window_Closed(object sender, EventArgs e)
         {
+            DataContractSerializer formatter = new DataContractSerializer(typeof(Colors));
 
+            using (Stream output = new FileStream("colors.dat",
+                           FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                formatter.WriteObject(output, c);
+            }
         }
 
         private void Deser()
